@@ -11,6 +11,8 @@ namespace LogicGuru
 		byte[] minimapData = new byte[32];
 		byte[] mapData = new byte[128];
 		int selTile = 0;
+		int loadedRescue = 0;
+		int loadedStage = 0;
 		
 		public MainForm()
 		{
@@ -54,29 +56,29 @@ namespace LogicGuru
 		{
 			if (ROMLoaded)
 			{
-				// Rescue and stage are 1-based in the text boxes; non-numeric text throws here.
-				int rescue = Convert.ToInt32(tRescue.Text)-1;
-				int stage = Convert.ToInt32(tStage.Text)-1;
-				FileStream stream = new FileStream(ROMFile, FileMode.Open);
-				BinaryReader br = new BinaryReader(stream);
-				BinaryWriter bw = new BinaryWriter(stream);
-				
-				//Seek Minimap
-				stream.Seek((rescue<<2) + 425392, SeekOrigin.Begin);
-				int Minimap = br.ReadInt32() + (stage<<5) - 0x08000000;
-				
-				//Seek Map
-				stream.Seek((rescue<<2) + 425340, SeekOrigin.Begin);
-				// Each stage's map is 128 bytes: 16 rows of 8 bytes.
-				int Map = br.ReadInt32() + (stage<<7) - 0x08000000;
-				
-				//Save
-				stream.Seek(Minimap, SeekOrigin.Begin);
-				bw.Write(minimapData);
-				stream.Seek(Map, SeekOrigin.Begin);
-				bw.Write(mapData);
-				
-				stream.Dispose();
+				// The stage that was last loaded, not the one now typed in the text boxes.
+				int rescue = loadedRescue;
+				int stage = loadedStage;
+				using (FileStream stream = new FileStream(ROMFile, FileMode.Open))
+				{
+					BinaryReader br = new BinaryReader(stream);
+					BinaryWriter bw = new BinaryWriter(stream);
+					
+					//Seek Minimap
+					stream.Seek((rescue<<2) + 425392, SeekOrigin.Begin);
+					int Minimap = br.ReadInt32() + (stage<<5) - 0x08000000;
+					
+					//Seek Map
+					stream.Seek((rescue<<2) + 425340, SeekOrigin.Begin);
+					// Each stage's map is 128 bytes: 16 rows of 8 bytes.
+					int Map = br.ReadInt32() + (stage<<7) - 0x08000000;
+					
+					//Save
+					stream.Seek(Minimap, SeekOrigin.Begin);
+					bw.Write(minimapData);
+					stream.Seek(Map, SeekOrigin.Begin);
+					bw.Write(mapData);
+				}
 				MessageBox.Show("Changes saved successfully.");
 			}
 		}
@@ -194,18 +196,18 @@ namespace LogicGuru
 		{
 			int rescue = Convert.ToInt32(tRescue.Text)-1;
 			int stage = Convert.ToInt32(tStage.Text)-1;
-			FileStream stream = new FileStream(ROMFile, FileMode.Open);
-			BinaryReader br = new BinaryReader(stream);
-			
-			//Seek Minimap
-			stream.Seek((rescue<<2) + 425392, SeekOrigin.Begin);
-			int Minimap = br.ReadInt32() + (stage<<5) - 0x08000000;
-			
-			//Read
-			stream.Seek(Minimap, SeekOrigin.Begin);
-			minimapData = br.ReadBytes(32);
-			
-			stream.Dispose();
+			using (FileStream stream = new FileStream(ROMFile, FileMode.Open))
+			{
+				BinaryReader br = new BinaryReader(stream);
+				
+				//Seek Minimap
+				stream.Seek((rescue<<2) + 425392, SeekOrigin.Begin);
+				int Minimap = br.ReadInt32() + (stage<<5) - 0x08000000;
+				
+				//Read
+				stream.Seek(Minimap, SeekOrigin.Begin);
+				minimapData = br.ReadBytes(32);
+			}
 			Graphics g = pMinimap.CreateGraphics();
 			dispMinimap(g);
 			g.Dispose();
@@ -215,18 +217,20 @@ namespace LogicGuru
 		{
 			int rescue = Convert.ToInt32(tRescue.Text)-1;
 			int stage = Convert.ToInt32(tStage.Text)-1;
-			FileStream stream = new FileStream(ROMFile, FileMode.Open);
-			BinaryReader br = new BinaryReader(stream);
-			
-			//Seek Map
-			stream.Seek((rescue<<2) + 425340, SeekOrigin.Begin);
-			int Map = br.ReadInt32() + (stage<<7) - 0x08000000;
-			
-			//Read
-			stream.Seek(Map, SeekOrigin.Begin);
-			mapData = br.ReadBytes(128);
-		
-			stream.Dispose();
+			using (FileStream stream = new FileStream(ROMFile, FileMode.Open))
+			{
+				BinaryReader br = new BinaryReader(stream);
+				
+				//Seek Map
+				stream.Seek((rescue<<2) + 425340, SeekOrigin.Begin);
+				int Map = br.ReadInt32() + (stage<<7) - 0x08000000;
+				
+				//Read
+				stream.Seek(Map, SeekOrigin.Begin);
+				mapData = br.ReadBytes(128);
+			}
+			loadedRescue = rescue;
+			loadedStage = stage;
 			Graphics g = pMap.CreateGraphics();
 			dispMap(g);
 			g.Dispose();
