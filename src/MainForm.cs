@@ -179,16 +179,16 @@ namespace LogicGuru
 			}
 			
 			// Two 4-bit tiles per byte; the even column takes the high nibble.
-			int index2 = y*8 + x/2;
+			int mapIndex = y*8 + x/2;
 			if ((x%2) == 0)
 			{
-				mapData[index2] &= 0x0F;
-				mapData[index2] |= (byte) (tile << 4);
+				mapData[mapIndex] &= 0x0F;
+				mapData[mapIndex] |= (byte) (tile << 4);
 			}
 			else
 			{
-				mapData[index2] &= 0xF0;
-				mapData[index2] |= tile;
+				mapData[mapIndex] &= 0xF0;
+				mapData[mapIndex] |= tile;
 			}
 		}
 		
@@ -286,38 +286,38 @@ namespace LogicGuru
 			p.Dispose();
 		}
 		
-		byte[] makeMap(byte[] buff1, byte[] buff2)
+		byte[] makeMap(byte[] minimap, byte[] map)
 		{
 			byte[] buff = new byte[256];
 			for(int j=0; j<32; j+=2)
 			{
 				for(int i=0; i<8; i++)
 				{
-					buff[0x08*j + (15-i)] = (byte) ((buff1[j] >> i) & 1);
+					buff[0x08*j + (15-i)] = (byte) ((minimap[j] >> i) & 1);
 				}
 				for(int i=0; i<8; i++)
 				{
-					buff[0x08*j + (7-i)] = (byte) ((buff1[j+1] >> i) & 1);
+					buff[0x08*j + (7-i)] = (byte) ((minimap[j+1] >> i) & 1);
 				}
 			}
 			for(int j=0; j<128; j+=8)
 			{
 				for(int i=0; i<8; i++)
 				{
-					int a = buff2[j+i] & 0x0F;
-					int b = buff2[j+i] >> 4;
-					if (b > 0)
+					int low = map[j+i] & 0x0F;
+					int high = map[j+i] >> 4;
+					if (high > 0)
 					{
 						// The minimap pass must run first, since this reads the base value before
 						// overwriting it. Nibble 2 on a cleared minimap cell gives tile 7 instead
 						// of 3.
-						bool wet = ((buff[2*j + (2*i)] == 0) && ((b == 2) || (b == 3)));
-						buff[2*j + (2*i)] = (byte) (b + 1 + ((wet ? 1 : 0) * 4));
+						bool wet = ((buff[2*j + (2*i)] == 0) && ((high == 2) || (high == 3)));
+						buff[2*j + (2*i)] = (byte) (high + 1 + ((wet ? 1 : 0) * 4));
 					}
-					if (a > 0)
+					if (low > 0)
 					{
-						bool wet = ((buff[2*j + (2*i) + 1] == 0) && ((a == 2) || (a == 3)));
-						buff[2*j + (2*i) + 1] = (byte) (a + 1 + ((wet ? 1 : 0) * 4));
+						bool wet = ((buff[2*j + (2*i) + 1] == 0) && ((low == 2) || (low == 3)));
+						buff[2*j + (2*i) + 1] = (byte) (low + 1 + ((wet ? 1 : 0) * 4));
 					}
 				}
 			}
