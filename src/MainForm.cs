@@ -66,17 +66,17 @@ namespace LogicGuru
 					
 					//Seek Minimap
 					stream.Seek((rescue<<2) + 425392, SeekOrigin.Begin);
-					int Minimap = br.ReadInt32() + (stage<<5) - 0x08000000;
+					int minimapOffset = br.ReadInt32() + (stage<<5) - 0x08000000;
 					
 					//Seek Map
 					stream.Seek((rescue<<2) + 425340, SeekOrigin.Begin);
 					// Each stage's map is 128 bytes: 16 rows of 8 bytes.
-					int Map = br.ReadInt32() + (stage<<7) - 0x08000000;
+					int mapOffset = br.ReadInt32() + (stage<<7) - 0x08000000;
 					
 					//Save
-					stream.Seek(Minimap, SeekOrigin.Begin);
+					stream.Seek(minimapOffset, SeekOrigin.Begin);
 					bw.Write(minimapData);
-					stream.Seek(Map, SeekOrigin.Begin);
+					stream.Seek(mapOffset, SeekOrigin.Begin);
 					bw.Write(mapData);
 				}
 				MessageBox.Show("Changes saved successfully.");
@@ -202,10 +202,10 @@ namespace LogicGuru
 				
 				//Seek Minimap
 				stream.Seek((rescue<<2) + 425392, SeekOrigin.Begin);
-				int Minimap = br.ReadInt32() + (stage<<5) - 0x08000000;
+				int minimapOffset = br.ReadInt32() + (stage<<5) - 0x08000000;
 				
 				//Read
-				stream.Seek(Minimap, SeekOrigin.Begin);
+				stream.Seek(minimapOffset, SeekOrigin.Begin);
 				minimapData = br.ReadBytes(32);
 			}
 			Graphics g = pMinimap.CreateGraphics();
@@ -223,10 +223,10 @@ namespace LogicGuru
 				
 				//Seek Map
 				stream.Seek((rescue<<2) + 425340, SeekOrigin.Begin);
-				int Map = br.ReadInt32() + (stage<<7) - 0x08000000;
+				int mapOffset = br.ReadInt32() + (stage<<7) - 0x08000000;
 				
 				//Read
-				stream.Seek(Map, SeekOrigin.Begin);
+				stream.Seek(mapOffset, SeekOrigin.Begin);
 				mapData = br.ReadBytes(128);
 			}
 			loadedRescue = rescue;
