@@ -312,12 +312,12 @@ namespace LogicGuru
 						// overwriting it. Nibble 2 on a cleared minimap cell gives tile 7 instead
 						// of 3.
 						bool wet = ((buff[2*j + (2*i)] == 0) && ((high == 2) || (high == 3)));
-						buff[2*j + (2*i)] = (byte) (high + 1 + ((wet ? 1 : 0) * 4));
+						buff[2*j + (2*i)] = (byte) (high + 1 + (wet ? 4 : 0));
 					}
 					if (low > 0)
 					{
 						bool wet = ((buff[2*j + (2*i) + 1] == 0) && ((low == 2) || (low == 3)));
-						buff[2*j + (2*i) + 1] = (byte) (low + 1 + ((wet ? 1 : 0) * 4));
+						buff[2*j + (2*i) + 1] = (byte) (low + 1 + (wet ? 4 : 0));
 					}
 				}
 			}
